@@ -67,6 +67,8 @@ public class MoverScript : MonoBehaviour {
 							// halts further advance until it is set true again.
 							for (i = 0; i < pathToStop.Length; i++) {
 								if (pathName == pathToStop [i] && fraction >= 1) {
+										// The train has reached its station: its arrival counts once.
+										if (fractionStop) Manager.noOfCollision++;
 										fraction = 1;
 										fractionStop = false;
 								}
