@@ -13,7 +13,7 @@ public static class LevelScenes {
 	/// rock on E must be blasted before it reaches its station at the end of E.
 	/// </summary>
 	public static void BuildLevel1 () {
-		GameObject cam = Common (1, 120, 180);
+		GameObject cam = Common (1, 100, 150);
 		GameObject paths = Obj ("Paths", null, 0, 0);
 		Path (paths, "P0", -8, -4, -6, -4);
 		Path (paths, "A", -6, -4, -3, -4);
@@ -76,7 +76,7 @@ public static class LevelScenes {
 	/// S2. A third train loops on L and is not counted.
 	/// </summary>
 	public static void BuildLevel2 () {
-		Common (2, 60, 90);
+		Common (2, 150, 200);
 		GameObject paths = Obj ("Paths", null, 0, 0);
 		Path (paths, "R0", -8, 2, -4, 2, -4, 0);
 		Path (paths, "G0", -8, -4, -4, -4, -4, 0);

@@ -1,6 +1,10 @@
 // Drives the game as the typed commands do, from a fresh start of the program.
 using System.Text;
 using UnityEngine;
+using Xunit;
+
+// The engine's state is static, as in Unity, so the tests run one at a time.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 public static class Game {
 	/// <summary>Starts the program anew (menu, empty prefs, online Android) and runs the commands.</summary>

@@ -36,6 +36,7 @@ namespace UnityEngine {
 				Debug.Log ("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
 				return;
 			}
+			pending = loadingLevel = null;
 			objects.Clear ();
 			routines.Clear ();
 			touching.Clear ();
