@@ -197,19 +197,12 @@ public static class LevelScenes {
 		Obj (name + "Smoke", train, 0.3f, 0.4f, -0.1f);
 		EngineMeshSelector selector = engine.AddComponent<EngineMeshSelector> ();
 		selector.Steam = Obj (name + "Steam", engine, -0.3f, 0.4f, -0.1f);
-		selector.mesh1 = Asset<Mesh> ("Engine1");
-		selector.mesh2 = Asset<Mesh> ("Engine2");
-		selector.mesh3 = Asset<Mesh> ("Engine3");
-		selector.mesh4 = Asset<Mesh> ("Engine4");
-		selector.mesh5 = Asset<Mesh> ("Engine5");
-		selector.mesh6 = Asset<Mesh> ("Engine6");
-		selector.texture1 = Asset<Texture> ("Engine1");
+		for (int model = 1; model <= 6; model++) {
+			Set (selector, "mesh" + model, Asset<Mesh> ("Engine" + model));
+			if (model != 2) Set (selector, "texture" + model, Asset<Texture> ("Engine" + model));
+		}
 		selector.texture21 = Asset<Texture> ("Engine2Body");
 		selector.texture22 = Asset<Texture> ("Engine2Wheels");
-		selector.texture3 = Asset<Texture> ("Engine3");
-		selector.texture4 = Asset<Texture> ("Engine4");
-		selector.texture5 = Asset<Texture> ("Engine5");
-		selector.texture6 = Asset<Texture> ("Engine6");
 		selector.Model2locoPosition = new Vector3 (0, 0.05f, -0.1f);
 		selector.Model3Position = new Vector3 (0, 0.1f, -0.1f);
 		selector.Model4Position = new Vector3 (0.05f, 0, -0.1f);

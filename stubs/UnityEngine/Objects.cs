@@ -126,13 +126,14 @@ namespace UnityEngine {
 
 		public Vector3 eulerAngles {
 			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.AngleAxis (value.y, Vector3.up) * Quaternion.AngleAxis (value.x, new Vector3 (1, 0, 0)) * Quaternion.AngleAxis (value.z, Vector3.forward); }
+			set { rotation = Euler (value); }
 		}
 
-		public void Rotate (float x, float y, float z) {
-			Quaternion turn = rotation;
-			eulerAngles = new Vector3 (x, y, z);
-			rotation = turn * rotation;
+		/// <summary>Turns about the object's own axes.</summary>
+		public void Rotate (float x, float y, float z) { rotation = rotation * Euler (new Vector3 (x, y, z)); }
+
+		static Quaternion Euler (Vector3 angles) {
+			return Quaternion.AngleAxis (angles.y, Vector3.up) * Quaternion.AngleAxis (angles.x, new Vector3 (1, 0, 0)) * Quaternion.AngleAxis (angles.z, Vector3.forward);
 		}
 
 		public int childCount { get { return children.Count; } }

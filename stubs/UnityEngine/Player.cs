@@ -103,7 +103,7 @@ namespace UnityEngine {
 			try {
 				return method.Invoke (script, method.GetParameters ().Length == 0 ? null : new object[] { value });
 			} catch (TargetInvocationException e) {
-				Debug.Log (e.InnerException);
+				Debug.Log (e.InnerException.GetType ().Name + " in " + script.GetType ().Name + "." + methodName + ": " + e.InnerException.Message);
 				return null;
 			}
 		}
@@ -121,7 +121,7 @@ namespace UnityEngine {
 					return;
 				}
 			} catch (Exception e) {
-				Debug.Log (e);
+				Debug.Log (e.GetType ().Name + " in a coroutine of " + r.owner.GetType ().Name + ": " + e.Message);
 				routines.Remove (r);
 				return;
 			}
