@@ -13,7 +13,7 @@ public static class LevelScenes {
 	/// rock on E must be blasted before it reaches its station at the end of E.
 	/// </summary>
 	public static void BuildLevel1 () {
-		GameObject cam = Common (1, 100, 150);
+		GameObject cam = Common (1, 1, 100, 150);
 		GameObject paths = Obj ("Paths", null, 0, 0);
 		Path (paths, "P0", -8, -4, -6, -4);
 		Path (paths, "A", -6, -4, -3, -4);
@@ -66,7 +66,9 @@ public static class LevelScenes {
 		Obj ("Dinamite", rock, 0, 0, -0.2f).AddComponent<SpriteRenderer> ().sprite = Asset<Sprite> ("Dinamite");
 		blast._Gray = Obj ("RockGray", null, 0, 3);
 		blast._Black = Obj ("RockBlack", null, 0, 3);
-		Obj ("DinamiteHint", null, 0, 3.5f).AddComponent<DinamiteScript> ();
+		GameObject hint = Obj ("DinamiteHint", null, 0, 3.5f);
+		hint.AddComponent<SpriteRenderer> ().sprite = Asset<Sprite> ("DinamiteHint");
+		hint.AddComponent<DinamiteScript> ();
 		cam.GetComponent<Manager> ().rockBlastCount = 1;
 	}
 
@@ -76,7 +78,7 @@ public static class LevelScenes {
 	/// S2. A third train loops on L and is not counted.
 	/// </summary>
 	public static void BuildLevel2 () {
-		Common (2, 150, 200);
+		Common (2, 2, 150, 200);
 		GameObject paths = Obj ("Paths", null, 0, 0);
 		Path (paths, "R0", -8, 2, -4, 2, -4, 0);
 		Path (paths, "G0", -8, -4, -4, -4, -4, 0);
@@ -105,10 +107,10 @@ public static class LevelScenes {
 	}
 
 	/// <summary>The camera with the level's state and sound, the buttons and panels, the terrain and trees.</summary>
-	static GameObject Common (int level, int scoreFor3Stars, int scoreFor2Stars) {
+	static GameObject Common (int level, int countedTrains, int scoreFor3Stars, int scoreFor2Stars) {
 		GameObject cam = Camera ();
 		Manager manager = cam.AddComponent<Manager> ();
-		manager.TotalNumberOfTrain = level;
+		manager.TotalNumberOfTrain = countedTrains;
 		cam.AddComponent<AudioSource> ().clip = Asset<AudioClip> ("Level" + level + "Sound");
 		cam.AddComponent<AudioSourceManagerScript> ();
 		WinAndLooseSoundScript sounds = cam.AddComponent<WinAndLooseSoundScript> ();
