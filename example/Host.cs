@@ -47,7 +47,8 @@ public static class Host {
 				foreach (var pref in PlayerPrefs.values) o.WriteLine (pref.Key + " = " + pref.Value);
 				break;
 			case "send":
-				if (Target (o, w [1]) != null) Target (o, w [1]).SendMessage (w [2]);
+				GameObject receiver = Target (o, w [1]);
+				if (receiver != null) receiver.SendMessage (w [2]);
 				break;
 			case "background":
 				foreach (GameObject go in Player.objects.ToArray ()) go.SendMessage ("OnApplicationPause", w [1] == "on");

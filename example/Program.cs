@@ -7,6 +7,7 @@ public static class Program {
 		Host.Start ();
 		Console.WriteLine ("Commands: tap NAME, drag NAME DX DY, key KEY, wait N, show NAME, list, prefs, send NAME MESSAGE,");
 		Console.WriteLine ("background on|off, net on|off, platform NAME, load SCENE.");
+		Console.Write (Host.Run (""));
 		string line;
 		while (!Host.quit && (line = Console.ReadLine ()) != null)
 			Console.Write (Host.Run (line));
