@@ -181,7 +181,7 @@ public static class LevelScenes {
 		mover.pathToStop = stops;
 		mover.pathTrack = paths;
 		mover.incValue = new float[paths.Length];
-		for (int i = 0; i < paths.Length; i++) mover.incValue [i] = speed / Length (iTweenPath.GetPath (paths [i]));
+		for (int i = 0; i < paths.Length; i++) mover.incValue [i] = speed / iTween.PathLength (iTweenPath.GetPath (paths [i]));
 		mover.trackAccPrevPath = crashFrom;
 		mover.dStruckedPath = crashPaths;
 		mover.j = 4;
@@ -211,12 +211,6 @@ public static class LevelScenes {
 		selector.Model5Position = new Vector3 (0.1f, 0, -0.1f);
 		selector.Model6Position = new Vector3 (0, -0.05f, -0.1f);
 		return train;
-	}
-
-	static float Length (Vector3[] nodes) {
-		float length = 0;
-		for (int i = 1; i < nodes.Length; i++) length += (nodes [i] - nodes [i - 1]).magnitude;
-		return length;
 	}
 
 	/// <summary>A switch: its collider, the arrow's animator (child 0) and the black and gray markers.</summary>

@@ -1,5 +1,6 @@
-// Stand-in for the iTween path plug-in: only the two calls MoverScript makes. A path is a component
-// holding a name and world-space nodes; PutOnPath places an object at a fraction of the path's length.
+// Stand-in for the iTween path plug-in: only the two calls MoverScript makes, and the path length that
+// the example's levels set their speeds from. A path is a component holding a name and world-space
+// nodes; PutOnPath places an object at a fraction of the path's length.
 using UnityEngine;
 
 public class iTweenPath : MonoBehaviour {
@@ -15,10 +16,14 @@ public class iTweenPath : MonoBehaviour {
 }
 
 public class iTween {
-	public static void PutOnPath (GameObject target, Vector3[] path, float percent) {
+	public static float PathLength (Vector3[] path) {
 		float length = 0;
 		for (int i = 1; i < path.Length; i++) length += (path [i] - path [i - 1]).magnitude;
-		float left = Mathf.Clamp01 (percent) * length;
+		return length;
+	}
+
+	public static void PutOnPath (GameObject target, Vector3[] path, float percent) {
+		float left = Mathf.Clamp01 (percent) * PathLength (path);
 		for (int i = 1; i < path.Length; i++) {
 			float step = (path [i] - path [i - 1]).magnitude;
 			if (left <= step || i == path.Length - 1) {
