@@ -25,11 +25,12 @@ public class LevelUnlockerScript : MonoBehaviour {
 
 		if (CameraRayCastScript.isGreenEraTexture) {
 			// Walks back CurrentLevel steps from SavedLevel. With SavedLevel 3 and CurrentLevel 3
-			// it unlocks indices 3, 2 and 1, labelled 4, 3 and 2. Each index must lie inside
-			// Levels.
+			// it unlocks indices 3, 2 and 1, labelled 4, 3 and 2. An index past the last
+			// button of Levels is skipped.
 			for(i=0;i<PlayerPrefs.GetInt("CurrentLevel");i++)
 			{
 				levelReached = PlayerPrefs.GetInt("SavedLevel")-i;
+				if (levelReached >= Levels.Length) continue;
 				Levels[levelReached].gameObject.GetComponent <SpriteRenderer>().sprite = unlockSprite;
 				Levels[levelReached].gameObject.collider.enabled =true;
 				Levels[levelReached].gameObject.GetComponentInChildren <TextMesh>().text = (levelReached+1).ToString();
@@ -39,6 +40,7 @@ public class LevelUnlockerScript : MonoBehaviour {
 			for(i=0;i<PlayerPrefs.GetInt("CurrentlevelForEra2");i++)
 			{
 				levelReachedForEra2 = PlayerPrefs.GetInt("SavedLevelForEra2")-i;
+				if (levelReachedForEra2 >= Levels.Length) continue;
 				Levels[levelReachedForEra2].gameObject.GetComponent <SpriteRenderer>().sprite = unlockSprite;
 				Levels[levelReachedForEra2].gameObject.collider.enabled =true;
 				Levels[levelReachedForEra2].gameObject.GetComponentInChildren <TextMesh>().text = (levelReachedForEra2+1).ToString();
@@ -48,6 +50,7 @@ public class LevelUnlockerScript : MonoBehaviour {
 			for(i=0;i<PlayerPrefs.GetInt("CurrentlevelForEra3");i++)
 			{
 				levelReachedForEra3 = PlayerPrefs.GetInt("SavedLevelForEra3")-i;
+				if (levelReachedForEra3 >= Levels.Length) continue;
 				Levels[levelReachedForEra3].gameObject.GetComponent <SpriteRenderer>().sprite = unlockSprite;
 				Levels[levelReachedForEra3].gameObject.collider.enabled =true;
 				Levels[levelReachedForEra3].gameObject.GetComponentInChildren <TextMesh>().text = (levelReachedForEra3+1).ToString();

@@ -21,6 +21,17 @@ public class LevelPageTests {
 	}
 
 	[Fact]
+	public void TheLastLevelOfThePageWonInAnEraLeavesEveryWonLevelOpen () {
+		Start ("tap PlayBtn", "wait 100", "tap Era2");
+		PlayerPrefs.SetInt ("SavedLevelForEra2", 2);
+		PlayerPrefs.SetInt ("CurrentlevelForEra2", 2);
+		Do ("load LevelPage", "wait 1", "drag Level1Btn -400 0", "wait 100");
+		Assert.Equal ("Unlocked", Obj ("Level2Btn").GetComponent<SpriteRenderer> ().sprite.name);
+		Assert.Equal ("2", Obj ("Label2").GetComponent<TextMesh> ().text);
+		Assert.Contains ("> loaded 2", Do ("tap Level2Btn"));
+	}
+
+	[Fact]
 	public void OnlyLevelOneIsOpenWithoutProgressAndHomeReturnsToTheMenu () {
 		Start ("tap PlayBtn", "wait 100", "tap Era1", "load LevelPage", "wait 1", "drag Level1Btn -400 0", "wait 100");
 		Assert.Equal ("Locked", Obj ("Level2Btn").GetComponent<SpriteRenderer> ().sprite.name);
