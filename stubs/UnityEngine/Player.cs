@@ -1,6 +1,7 @@
 // Stand-in for the Unity player loop and the device: scenes registered by the host, frames of a fixed
 // 1/60 s, input set by the host, and a list of what happened (scene loaded, address opened, vibration,
-// sound played, quit) for the host to print. Not Unity's code, only what the game's scripts rely on.
+// sound played, audio paused or resumed, quit) for the host to print. Not Unity's code, only what the
+// game's scripts rely on.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -100,6 +100,13 @@ namespace UnityEngine {
 	}
 
 	public static class AudioListener {
-		public static bool pause;
+		static bool paused;
+		public static bool pause {
+			get { return paused; }
+			set {
+				if (value != paused) Player.Happened (value ? "audio paused" : "audio resumed");
+				paused = value;
+			}
+		}
 	}
 }
