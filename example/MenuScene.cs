@@ -9,10 +9,9 @@ public static class MenuScene {
 		cam.AddComponent<ModelManager> ();
 		cam.AddComponent<InternetCheckingScript> ();
 		cam.AddComponent<AudioSource> ().clip = Asset<AudioClip> ("MenuMusic");
-		// A press anywhere hits something, so the script's first hit always exists.
 		GameObject background = Obj ("Background", null, 0, 0, 10);
 		background.transform.localScale = new Vector3 (40, 30, 1);
-		background.AddComponent<BoxCollider> ();
+		background.AddComponent<SpriteRenderer> ().sprite = Asset<Sprite> ("Background");
 
 		GameObject all = Obj ("AllButtons", null, 0, 0);
 		all.AddComponent<AllBtnSlider> ();

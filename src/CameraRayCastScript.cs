@@ -213,24 +213,24 @@ public class CameraRayCastScript : MonoBehaviour {
 
 						}
 			
-				// raycastHit[0] is read even when nothing was hit, and an empty array throws here.
-				// RaycastAll does not guarantee order, so index 0 is not necessarily the nearest
-				// collider.
-				if (raycastHit [0].collider.gameObject.name != "AboutDailog" && AboutDailogScript.isBackClickedforAbout) {
+				// A press that hits nothing counts as outside every dialog. RaycastAll does not
+				// guarantee order, so index 0 is not necessarily the nearest collider.
+				string firstHit = raycastHit.Length > 0 ? raycastHit [0].collider.gameObject.name : "";
+				if (firstHit != "AboutDailog" && AboutDailogScript.isBackClickedforAbout) {
 						AboutDailogScript.isAboutOff = true;
 						AboutDailogScript.isAboutOn = false;
 				}
 
 						// A press outside the settings dialog closes it, but its own sound and
 						// reset buttons count as inside so that they keep it open.
-						if ( raycastHit [0].collider.gameObject.name != "SettingDailog" 
-							 	&&raycastHit [0].collider.gameObject.name != "SoundBtn" 
-							 	&&raycastHit [0].collider.gameObject.name != "ResetLevelBtn" 
+						if ( firstHit != "SettingDailog" 
+							 	&&firstHit != "SoundBtn" 
+							 	&&firstHit != "ResetLevelBtn" 
 							 	&& SettingDailogScript.isBackClickedforSetting) {
 								SettingDailogScript.isSettingOff = true;
 								SettingDailogScript.isSettingOn = false;
 						}
-						if ( raycastHit [0].collider.gameObject.name != "HelpDailog"  && HelpDailogScript.isBackClickedforHelp) {
+						if ( firstHit != "HelpDailog"  && HelpDailogScript.isBackClickedforHelp) {
 								HelpDailogScript.isHelpOff = true;
 								HelpDailogScript.isHelpOn = false;
 						}

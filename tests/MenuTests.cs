@@ -88,7 +88,14 @@ public class MenuTests {
 	public void ADialogOpensAndAPressOutsideClosesIt (string button, string dialog) {
 		Start ("tap " + button, "wait 100");
 		Assert.InRange (Pos (dialog).y, 0.9f, 1.1f);
-		Do ("tap SettingBtn", "wait 100");
+		// A press on the screen's corner, where the ray hits nothing.
+		Input.mousePosition = Vector3.zero;
+		Input.down = true;
+		Do ("wait 1");
+		Input.up = true;
+		Do ("wait 100");
+		Assert.Equal (13f, Pos (dialog).y);
+		Do ("tap " + button, "wait 100", "tap SettingBtn", "wait 100");
 		Assert.Equal (13f, Pos (dialog).y);
 		Assert.True (Pos ("SettingDailog").x > 17);
 	}
