@@ -67,6 +67,7 @@ public class RateIt : MonoBehaviour {
 		// With no connection, the network dialog slides in instead, and the exit dialog is still
 		// closed.
 		if (Input.GetMouseButtonUp (0) && isBtnPressed && !InternetCheckingScript.isConection) {
+			transform.localScale = btnLocalScale;
 			
 			NetworkCheckerDailogSlideScript.isNetworkOn = true;
 			NetworkCheckerDailogSlideScript.isNetworkOff = false;
