@@ -53,9 +53,9 @@ public class EngineMeshSelector : MonoBehaviour {
 		if (ModelManager.modelSelectorCount == 2 && isSelected) {
 						this.gameObject.GetComponent<MeshFilter>().mesh=mesh2;
 						this.transform.localPosition=this.Model2locoPosition;
-						// Model 2 needs three material slots. Slot 0 takes texture21, and slots 1
-						// and 2 both take texture22.
-						this.gameObject.GetComponent<MeshRenderer>().materials=new Material[3];
+						// Model 2 needs three material slots, each a copy of the current material.
+						// Slot 0 takes texture21, and slots 1 and 2 both take texture22.
+						this.gameObject.GetComponent<MeshRenderer>().materials=new Material[]{new Material(this.renderer.material), new Material(this.renderer.material), new Material(this.renderer.material)};
 						this.renderer.materials[0].mainTexture=texture21;
 						this.renderer.materials[1].mainTexture=texture22;
 						this.renderer.materials[2].mainTexture=texture22;

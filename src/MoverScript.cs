@@ -36,6 +36,7 @@ public class MoverScript : MonoBehaviour {
 
 	public static int ScoreCounter ;
 	public static int Score ;
+	static int scoredFrame ;
 
 	//Shaking Timer details.
 	public float duration;
@@ -131,9 +132,11 @@ public class MoverScript : MonoBehaviour {
 
 
 		}
-		if (Manager.isCompleted && Manager.isFailed && !OnPauseDailogScript.isPauseOn) {
+		if (Manager.isCompleted && Manager.isFailed && !OnPauseDailogScript.isPauseOn && scoredFrame != Time.frameCount) {
 
 			// Score rises by 1 every 10 frames while play runs unpaused, so 300 frames gives 30.
+			// Only the first train to update in a frame counts it, however many trains there are.
+			scoredFrame = Time.frameCount;
 			ScoreCounter++;
 			if (ScoreCounter%10==0) {
 				Score++;

@@ -39,8 +39,7 @@ public class TreeObjectChanger : MonoBehaviour {
 		// The green-era mesh uses two material slots, and both get shader1.
 		if (CameraRayCastScript.isGreenEraTexture && isTreeChanged) {
 			gameObject.GetComponent <MeshFilter> ().mesh = mesh1;
-			renderer.materials [0] = mat1;
-			renderer.materials [1] = mat11;
+			renderer.materials = new Material[] { mat1, mat11 };
 			renderer.materials [0].shader = shader1;
 			renderer.materials [1].shader = shader1;
 			renderer.materials [0].mainTexture = texture1;

@@ -21,6 +21,11 @@ public class LevelTests {
 		Assert.True (Pos ("Train").x > -6);
 		Assert.Equal (90f, Obj ("Train").transform.eulerAngles.y, 1);
 		Assert.True (MoverScript.Score > score);
+		// Level "2" has three trains; the score still rises by 1 every 10 frames.
+		Do ("load 2", "wait 10");
+		score = MoverScript.Score;
+		Do ("wait 100");
+		Assert.Equal (score + 10, MoverScript.Score);
 	}
 
 	[Fact]
@@ -191,6 +196,14 @@ public class LevelTests {
 		Assert.Equal ("ModernTree", Obj ("Tree4").GetComponent<SpriteRenderer> ().sprite.name);
 		Assert.Equal ("Engine4", Obj ("TrainEngine").GetComponent<MeshFilter> ().mesh.name);
 		Assert.Equal ("Engine4", Obj ("TrainEngine").renderer.material.mainTexture.name);
+		Assert.False (Active ("TrainSteam"));
+		// The green era's trees take its two materials; model 2's engine has three textured slots.
+		Start ("tap PlayBtn", "wait 100", "tap Era1", "wait 100", "tap Model2", "load 1", "wait 1");
+		Material[] leaves = Obj ("Tree1").renderer.materials;
+		Assert.Equal (new[] { "TreeMaterial1", "TreeMaterial11" }, new[] { leaves [0].name, leaves [1].name });
+		Assert.Equal ("TreeTexture11", leaves [1].mainTexture.name);
+		Material[] engine = Obj ("TrainEngine").renderer.materials;
+		Assert.Equal (new[] { "Engine2Body", "Engine2Wheels", "Engine2Wheels" }, System.Array.ConvertAll (engine, m => m.mainTexture.name));
 		Assert.False (Active ("TrainSteam"));
 	}
 

@@ -17,7 +17,7 @@ namespace UnityEngine {
 		internal static string pending;
 		internal static string loadingLevel;
 		internal static AsyncOperation loading;
-		static int frameCount;
+		internal static int frameCount;
 		static readonly List<Routine> routines = new List<Routine> ();
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)> ();
 
@@ -176,6 +176,7 @@ namespace UnityEngine {
 
 	public static class Time {
 		public const float deltaTime = 1f / 60f;
+		public static int frameCount { get { return Player.frameCount; } }
 	}
 
 	/// <summary>Kept in memory for the run.</summary>

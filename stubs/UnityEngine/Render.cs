@@ -25,6 +25,15 @@ namespace UnityEngine {
 		public Shader shader;
 		internal Renderer owner;
 
+		public Material () {
+		}
+
+		public Material (Material source) {
+			name = source.name;
+			mainTexture = source.mainTexture;
+			shader = source.shader;
+		}
+
 		internal Material CopyFor (Renderer renderer) {
 			Material copy = (Material)MemberwiseClone ();
 			copy.owner = renderer;
@@ -34,7 +43,7 @@ namespace UnityEngine {
 
 	/// <summary>
 	/// Reading material or materials gives the renderer its own copies of its materials (an empty slot
-	/// gets a new one), so the shared ones are left unchanged; materials returns a copy of the array.
+	/// stays empty), so the shared ones are left unchanged; materials returns a copy of the array.
 	/// </summary>
 	public class Renderer : Component {
 		Material[] slots = { new Material () };
@@ -42,7 +51,7 @@ namespace UnityEngine {
 		public Material[] materials {
 			get {
 				for (int i = 0; i < slots.Length; i++)
-					if (slots [i] == null || slots [i].owner != this) slots [i] = (slots [i] ?? new Material ()).CopyFor (this);
+					if (slots [i] != null && slots [i].owner != this) slots [i] = slots [i].CopyFor (this);
 				return (Material[])slots.Clone ();
 			}
 			set { slots = (Material[])value.Clone (); }
