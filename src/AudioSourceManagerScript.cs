@@ -2,16 +2,16 @@ using UnityEngine;
 
 /// <summary>
 /// Sits on the main camera beside the level's running sound. isSoundOn holds the player's sound
-/// setting; isPlaying starts or resumes the sound and isPaused pauses it.
+/// setting; Play starts or resumes the sound and Pause pauses it.
 /// </summary>
 public class AudioSourceManagerScript : MonoBehaviour {
 	public static bool isSoundOn;
 
-	public void isPlaying () {
+	public void Play () {
 		audio.Play ();
 	}
 
-	public void isPaused () {
+	public void Pause () {
 		audio.Pause ();
 	}
 }

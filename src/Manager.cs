@@ -104,7 +104,7 @@ public class Manager : MonoBehaviour {
 			GameOverObject.SetActive(true) ;
 			if(AudioSourceManagerScript.isSoundOn)
 			{
-				Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().isPaused() ;
+				Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().Pause() ;
 				Camera.main.gameObject .GetComponent <WinAndLooseSoundScript>(). OnWin();
 			}
 			PauseBtn.SetActive(false) ;
@@ -119,7 +119,7 @@ public class Manager : MonoBehaviour {
 			//loosingDetails.
 			if(AudioSourceManagerScript.isSoundOn)
 			{
-				Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().isPaused() ;
+				Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().Pause() ;
 				Camera.main.gameObject .GetComponent <WinAndLooseSoundScript>(). OnLoose();
 			}
 			StartCoroutine("wait");

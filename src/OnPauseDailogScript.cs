@@ -41,7 +41,7 @@ public class OnPauseDailogScript : MonoBehaviour {
 		// including while the panel sits at the centre.
 		if (gameObject.transform.localPosition.x >= -6) {
 			ReadyScriptOnLevelLoad.isReady = false ;
-			Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().isPaused() ;
+			Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().Pause() ;
 		}
 
 		// This block runs after the -6 block in the same frame, so its resume wins. Play resumes
@@ -54,7 +54,7 @@ public class OnPauseDailogScript : MonoBehaviour {
 			else
 			{
 				ReadyScriptOnLevelLoad.isReady = true ;
-				Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().isPlaying() ;
+				Camera.main.gameObject .GetComponent <AudioSourceManagerScript>().Play() ;
 			}
 		}
 

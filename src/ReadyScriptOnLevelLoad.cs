@@ -41,7 +41,7 @@ public class ReadyScriptOnLevelLoad : MonoBehaviour {
 		{
 
 
-			Camera.main.gameObject.GetComponent<AudioSourceManagerScript>().isPlaying();
+			Camera.main.gameObject.GetComponent<AudioSourceManagerScript>().Play();
 
 			isReady = true;
 			Manager.onEscape = false;

@@ -123,7 +123,7 @@ public class RockBlast : MonoBehaviour {
 			if(Manager.isOver == false || Manager.isFailed == false || Manager.isCompleted == false)
 			{
 
-				Camera.main.gameObject.GetComponent<AudioSourceManagerScript>().isPlaying();
+				Camera.main.gameObject.GetComponent<AudioSourceManagerScript>().Play();
 			}
 		}
 	}

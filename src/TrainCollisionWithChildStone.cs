@@ -54,7 +54,7 @@ public class TrainCollisionWithChildStone : MonoBehaviour {
 			if(go == null)
 			{
 				
-				Camera.main.gameObject.GetComponent<AudioSourceManagerScript>().isPaused();
+				Camera.main.gameObject.GetComponent<AudioSourceManagerScript>().Pause();
 			}
 			
 			isCollided = false;
