@@ -116,8 +116,8 @@ public class RockBlast : MonoBehaviour {
 		Manager.noOfDinamite--;
 		// Only the rock this train last hit releases it. Setting fractionStop true matches the
 		// green-light state used in StopOnSignal.
-		if (TCScript.ParentStoneGameObject == gameObject.transform.gameObject) {
-			Debug.Log(mvScript.transform.gameObject.name);
+		if (TCScript.ParentStoneGameObject == gameObject) {
+			Debug.Log(mvScript.gameObject.name);
 			mvScript.fractionStop = true;
 
 			if(Manager.isOver == false || Manager.isFailed == false || Manager.isCompleted == false)

@@ -9,7 +9,7 @@ public class TrainCollisionWithChildStone : MonoBehaviour {
 	private bool isFinished;
 	private bool isCollided;
 
-	private GameObject go;
+	private GameObject ghostTrain;
 	// Use this for initialization
 	void Start ()
 	{
@@ -18,7 +18,7 @@ public class TrainCollisionWithChildStone : MonoBehaviour {
 		isCollided = true;
 
 
-		go = GameObject.Find ("GhostTrain1");
+		ghostTrain = GameObject.Find ("GhostTrain1");
 	}
 	
 	
@@ -48,10 +48,10 @@ public class TrainCollisionWithChildStone : MonoBehaviour {
 	{
 		// Only the first contact by the named train counts. It stops the train and records which
 		// rock was hit.
-		if (other.collider.gameObject.name  == trainName && isCollided	) {
+		if (other.gameObject.name  == trainName && isCollided	) {
 			mvScript.fractionStop = false;
 			ParentStoneGameObject = transform.parent.gameObject;
-			if(go == null)
+			if(ghostTrain == null)
 			{
 				
 				Camera.main.gameObject.GetComponent<AudioSourceManagerScript>().Pause();
